@@ -222,6 +222,7 @@ namespace DesktopCalendar
             }
             else
             {
+                timer.Enabled = false;
                 tsslAlarm.Text = "闹钟：关闭";
             }
             if (ShowGadget)

@@ -218,7 +218,7 @@ namespace DesktopCalendar
             foreach (Process p in processes)
             {
                 // ProcessName has no ".exe" extension, and == is case-sensitive.
-                if (p.ProcessName == "DesktopCalendar")
+                if (p.ProcessName == "DesktopCalender")
                 {
                     running = true;
                     break;

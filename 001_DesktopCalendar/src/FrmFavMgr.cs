@@ -1,0 +1,173 @@
+using System;
+using System.Windows.Forms;
+
+namespace DesktopCalendar
+{
+    /// <summary>
+    /// 纪念日管理：列出全部纪念日，可添加、修改、删除
+    /// </summary>
+    public class FrmFavMgr : Form
+    {
+        private System.ComponentModel.IContainer components = null;
+        private DataGridView dgvFav;
+        private Button btnAdd;
+        private Button btnModify;
+        private Button btnDelete;
+        private Button btnClose;
+        private SQLiteHelper SqlHelper = new SQLiteHelper(Common.DataBase, Common.DataPwd);
+
+        public FrmFavMgr()
+        {
+            InitializeComponent();
+            LoadData();
+        }
+
+        private void LoadData()
+        {
+            dgvFav.DataSource = SqlHelper.GetDataTable("select Id, Title as 标题, ExcDate as 日期, Content as 内容 from Favorite order by CreateDate desc");
+            SqlHelper.Close();
+            dgvFav.Columns["Id"].Visible = false;
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            new FrmFavDetail(new RefreshDataDgt(LoadData), null).ShowDialog();
+        }
+
+        private void btnModify_Click(object sender, EventArgs e)
+        {
+            if (dgvFav.SelectedRows.Count == 0)
+            {
+                MessageBox.Show("请选择需要修改的纪念日!", "小小桌面日历提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            new FrmFavDetail(new RefreshDataDgt(LoadData), dgvFav.SelectedRows[0].Cells["Id"].Value.ToString()).ShowDialog();
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (dgvFav.SelectedRows.Count == 0)
+            {
+                MessageBox.Show("请选择需要删除的纪念日!", "小小桌面日历提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (MessageBox.Show("您确定要删除吗?", "小小桌面日历提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                return;
+            }
+            SqlHelper.Command.Parameters.AddWithValue("@Id", dgvFav.SelectedRows[0].Cells["Id"].Value);
+            try
+            {
+                SqlHelper.ExecuteNonQuery("delete from Favorite where Id=@Id");
+            }
+            catch
+            {
+                MessageBox.Show("数据库操作失败!", "小小桌面日历提示信息", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                SqlHelper.Command.Parameters.Clear();
+            }
+            LoadData();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.dgvFav = new System.Windows.Forms.DataGridView();
+            this.btnAdd = new System.Windows.Forms.Button();
+            this.btnModify = new System.Windows.Forms.Button();
+            this.btnDelete = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvFav)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // dgvFav
+            // 
+            this.dgvFav.AllowUserToAddRows = false;
+            this.dgvFav.AllowUserToDeleteRows = false;
+            this.dgvFav.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvFav.Location = new System.Drawing.Point(10, 10);
+            this.dgvFav.MultiSelect = false;
+            this.dgvFav.Name = "dgvFav";
+            this.dgvFav.ReadOnly = true;
+            this.dgvFav.RowHeadersVisible = false;
+            this.dgvFav.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvFav.Size = new System.Drawing.Size(480, 260);
+            this.dgvFav.TabIndex = 0;
+            this.dgvFav.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.btnModify_Click);
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Location = new System.Drawing.Point(190, 280);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new System.Drawing.Size(66, 22);
+            this.btnAdd.TabIndex = 1;
+            this.btnAdd.Text = "添加";
+            this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+            // 
+            // btnModify
+            // 
+            this.btnModify.Location = new System.Drawing.Point(264, 280);
+            this.btnModify.Name = "btnModify";
+            this.btnModify.Size = new System.Drawing.Size(66, 22);
+            this.btnModify.TabIndex = 2;
+            this.btnModify.Text = "修改";
+            this.btnModify.Click += new System.EventHandler(this.btnModify_Click);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Location = new System.Drawing.Point(338, 280);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(66, 22);
+            this.btnDelete.TabIndex = 3;
+            this.btnDelete.Text = "删除";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(424, 280);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(66, 22);
+            this.btnClose.TabIndex = 4;
+            this.btnClose.Text = "关闭";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // FrmFavMgr
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(500, 312);
+            this.Controls.Add(this.dgvFav);
+            this.Controls.Add(this.btnAdd);
+            this.Controls.Add(this.btnModify);
+            this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.btnClose);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "FrmFavMgr";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "小小桌面日历 - 纪念日管理";
+            ((System.ComponentModel.ISupportInitialize)(this.dgvFav)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}
