@@ -959,6 +959,12 @@ namespace DesktopCalendar
         /// </summary>
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below raises this event again; Mono's Exit has no guard against
+            // that, so the second call returns at once.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+            {
+                return;
+            }
             SqlHelper.Close();
             XmlAccess xmlAccess = new XmlAccess(Common.ConfigPath);
             xmlAccess.UpdateNode("UserInfo/Config/FormStyle", style);

@@ -1,0 +1,188 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Pabo.Calendar;
+using MonthCalendar = Pabo.Calendar.MonthCalendar;
+using Xunit;
+using static DesktopCalendar.Tests.TestEnv;
+
+namespace DesktopCalendar.Tests
+{
+    public class ScheduleTests : TestEnv
+    {
+        private FrmMain main;
+
+        public ScheduleTests()
+        {
+            main = new FrmMain();
+            main.Show();
+        }
+
+        /// <summary>Adds a schedule through FrmEventDetail as the + button does.</summary>
+        private void AddSchedule(string title, string type, DateTime date, string alarm)
+        {
+            FrmEventDetail detail = new FrmEventDetail(new RefreshDataDgt(delegate { Call(main, "ReFreshData"); }));
+            Get<TextBox>(detail, "txtTitle").Text = title;
+            Get<ComboBox>(detail, "cmbType").SelectedItem = type;
+            Get<DateTimePicker>(detail, "dtpShowDate").Value = date;
+            if (alarm != null)
+            {
+                Get<CheckBox>(detail, "chkbAlarm").Checked = true;
+                Get<DateTimePicker>(detail, "dtpAlarmTime").Value = DateTime.Parse(alarm);
+            }
+            Press(detail, "btnSave");
+        }
+
+        private void AddFavorite(string title, DateTime date)
+        {
+            FrmFavDetail detail = new FrmFavDetail(new RefreshDataDgt(delegate { Call(main, "ReFreshData"); }), null);
+            Get<TextBox>(detail, "txtTitle").Text = title;
+            Get<DateTimePicker>(detail, "dtpExcDate").Value = date;
+            Press(detail, "btnSave");
+        }
+
+        private DataGridView List()
+        {
+            return Get<DataGridView>(main, "dgvEvent");
+        }
+
+        private Color Icon(DateTime date)
+        {
+            MonthCalendar calendar = Get<MonthCalendar>(main, "monthCalendar");
+            Image image = calendar.Dates[calendar.Dates.IndexOf(date)].Image;
+            return image == null ? Color.Empty : ((Bitmap)image).GetPixel(0, 0);
+        }
+
+        /// <summary>The colour of a placeholder image of the main program's resources.</summary>
+        private static Color Colour(string resource)
+        {
+            Type resources = typeof(FrmMain).Assembly.GetType("DesktopCalendar.Properties.Resources");
+            Bitmap image = (Bitmap)resources.GetProperty(resource, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null, null);
+            return image.GetPixel(0, 0);
+        }
+
+        private static DateTime ThisMonth(int day)
+        {
+            return new DateTime(DateTime.Today.Year, DateTime.Today.Month, day);
+        }
+
+        [Fact]
+        public void SchedulesOfEachTypeShowInTheListAndOnTheirDays()
+        {
+            AddSchedule("出差", "公差", ThisMonth(3), null);
+            AddSchedule("看书", "个人", ThisMonth(4), null);
+            AddSchedule("见面", "约会", ThisMonth(5), null);
+            AddSchedule("杂事", "其他", ThisMonth(7), null);
+            Assert.Equal(4, List().Rows.Count);
+            Assert.Equal("杂事", List().Rows[0].Cells[3].Value);
+            Assert.Equal(Colour("unfinished"), ((Bitmap)List().Rows[0].Cells[1].Value).GetPixel(0, 0));
+            Assert.Equal(Colour("r_work"), Icon(ThisMonth(3)));
+            Assert.Equal(Colour("r_personal"), Icon(ThisMonth(4)));
+            Assert.Equal(Colour("r_date"), Icon(ThisMonth(5)));
+            Assert.Equal(Colour("r_other"), Icon(ThisMonth(7)));
+            // The newest schedule of a day decides its icon.
+            AddSchedule("约会", "约会", ThisMonth(7), null);
+            Assert.Equal(Colour("r_date"), Icon(ThisMonth(7)));
+            Assert.Equal(Color.Empty, Icon(ThisMonth(6)));
+        }
+
+        [Fact]
+        public void AnniversaryIconWinsOverASchedule()
+        {
+            AddSchedule("出差", "公差", ThisMonth(9), null);
+            AddFavorite("结婚纪念日", ThisMonth(9));
+            Assert.Equal(Colour("r_fav"), Icon(ThisMonth(9)));
+        }
+
+        [Fact]
+        public void FinishAndUnfinishSwitchTheImageAndTheMenu()
+        {
+            AddSchedule("会议", "公差", ThisMonth(2), null);
+            List().Rows[0].Selected = true;
+            Click(main, "cmsFinish");
+            List().Rows[0].Selected = true;
+            Assert.Equal("True", List().Rows[0].Cells["Finished"].Value);
+            Assert.Equal(Colour("finished"), ((Bitmap)List().Rows[0].Cells[1].Value).GetPixel(0, 0));
+            Call(main, "cmsEvent_Opening", main, new System.ComponentModel.CancelEventArgs());
+            Assert.False(Get<ToolStripMenuItem>(main, "cmsFinish").Enabled);
+            Assert.True(Get<ToolStripMenuItem>(main, "cmsUnFinish").Enabled);
+            Click(main, "cmsUnFinish");
+            Assert.Equal("False", List().Rows[0].Cells["Finished"].Value);
+        }
+
+        [Fact]
+        public void UnShowLeavesTheListButNotTheManager()
+        {
+            AddSchedule("会议", "公差", ThisMonth(2), null);
+            List().Rows[0].Selected = true;
+            Click(main, "cmsUnShow");
+            Assert.Empty(List().Rows);
+            FrmEventMgr mgr = new FrmEventMgr();
+            DataGridView all = Get<DataGridView>(mgr, "dgvEvent");
+            Assert.Equal("会议", all.Rows[0].Cells["标题"].Value);
+            Assert.Equal(false, all.Rows[0].Cells["显示"].Value);
+        }
+
+        [Fact]
+        public void ModifyChangesTheTitleInTheList()
+        {
+            AddSchedule("会议", "公差", ThisMonth(2), "10:00");
+            string id = List().Rows[0].Cells[0].Value.ToString();
+            FrmEventDetail detail = new FrmEventDetail(id, new RefreshDataDgt(delegate { Call(main, "LoadSqlData"); }));
+            Assert.True(Get<CheckBox>(detail, "chkbAlarm").Checked);
+            Get<TextBox>(detail, "txtTitle").Text = "部门会议";
+            Press(detail, "btnSave");
+            Assert.Equal("部门会议", List().Rows[0].Cells[3].Value);
+        }
+
+        [Fact]
+        public void AlarmAheadShowsInTheStatusBarAndItsNoteOpens()
+        {
+            string alarm = DateTime.Now.AddMinutes(2).ToShortTimeString();
+            AddSchedule("开会啦开会啦开会啦", "公差", DateTime.Today, alarm);
+            Call(main, "timer_Tick", main, EventArgs.Empty);
+            Call(main, "timer_Tick", main, EventArgs.Empty);
+            Assert.Equal("闹钟：" + alarm + " | 开会啦开会啦开会...", Get<ToolStripStatusLabel>(main, "tsslAlarm").Text);
+            FrmNotepad note = new FrmNotepad(Get<string>(main, "AlarmId"));
+            Assert.Equal("开会啦开会啦开会啦", Get<Label>(note, "lblTitle").Text);
+            Assert.Equal("闹钟：" + alarm, Get<Label>(note, "lblAlarm").Text);
+        }
+
+        [Fact]
+        public void OptionsTurnOffIconsAndTheAlarm()
+        {
+            AddSchedule("出差", "公差", ThisMonth(3), null);
+            AddFavorite("生日", ThisMonth(6));
+            FrmOption option = new FrmOption();
+            option.Show();
+            Get<CheckBox>(option, "chkbShowEventImg").Checked = false;
+            Get<CheckBox>(option, "chkbShowFavImg").Checked = false;
+            Get<CheckBox>(option, "chkbShowAlarm").Checked = false;
+            Press(option, "btnYes");
+            // What mnuOption_Click does once the dialog closes.
+            Call(main, "LoadConfig", false);
+            Call(main, "ReFreshData");
+            Assert.Equal(Color.Empty, Icon(ThisMonth(3)));
+            Assert.Equal(Color.Empty, Icon(ThisMonth(6)));
+            Assert.Equal("闹钟：关闭", Get<ToolStripStatusLabel>(main, "tsslAlarm").Text);
+            Assert.False(Get<Timer>(main, "timer").Enabled);
+        }
+
+        [Fact]
+        public void OptionsCancelSavesNothing()
+        {
+            FrmOption option = new FrmOption();
+            option.Show();
+            Get<CheckBox>(option, "chkbShowAlarm").Checked = false;
+            Press(option, "btnCancel");
+            Assert.Equal("True", Config("UserInfo/Config/ShowAlarm"));
+        }
+
+        [Fact]
+        public void AboutShowsTheVersion()
+        {
+            Assert.Equal("当前版本：" + Common.Version, Get<Label>(new FrmAbout(), "lblVersion").Text);
+        }
+    }
+}
