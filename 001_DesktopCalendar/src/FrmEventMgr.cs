@@ -26,6 +26,13 @@ namespace DesktopCalendar
         {
             dgvEvent.DataSource = SqlHelper.GetDataTable("select Id, Title as 标题, Type as 类型, ShowDate as 日期, AlarmTime as 闹钟, Finished as 完成, Show as 显示 from Schedule order by CreateDate desc");
             SqlHelper.Close();
+        }
+
+        /// <summary>
+        /// The grid makes its columns again each time it binds, so Id is hidden after every binding.
+        /// </summary>
+        private void dgvEvent_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             dgvEvent.Columns["Id"].Visible = false;
         }
 
@@ -110,6 +117,7 @@ namespace DesktopCalendar
             this.dgvEvent.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvEvent.Size = new System.Drawing.Size(480, 260);
             this.dgvEvent.TabIndex = 0;
+            this.dgvEvent.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvEvent_DataBindingComplete);
             this.dgvEvent.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.btnModify_Click);
             // 
             // btnAdd

@@ -26,6 +26,13 @@ namespace DesktopCalendar
         {
             dgvFav.DataSource = SqlHelper.GetDataTable("select Id, Title as 标题, ExcDate as 日期, Content as 内容 from Favorite order by CreateDate desc");
             SqlHelper.Close();
+        }
+
+        /// <summary>
+        /// The grid makes its columns again each time it binds, so Id is hidden after every binding.
+        /// </summary>
+        private void dgvFav_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             dgvFav.Columns["Id"].Visible = false;
         }
 
@@ -110,6 +117,7 @@ namespace DesktopCalendar
             this.dgvFav.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvFav.Size = new System.Drawing.Size(480, 260);
             this.dgvFav.TabIndex = 0;
+            this.dgvFav.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvFav_DataBindingComplete);
             this.dgvFav.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.btnModify_Click);
             // 
             // btnAdd
