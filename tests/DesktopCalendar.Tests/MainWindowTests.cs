@@ -67,6 +67,26 @@ namespace DesktopCalendar.Tests
             Click(main, "tbtnPrevMonth");
             Click(main, "tbtnPrevMonth");
             Assert.Equal(new DateTime(2026, 11, 1), Calendar(main).Dates[0].Date);
+            ShowMonth(main, 2024, 2);
+            Assert.Equal(29, Calendar(main).Dates.Count);
+            ShowMonth(main, 2100, 2);
+            Assert.Equal(28, Calendar(main).Dates.Count);
+        }
+
+        [Fact]
+        public void LeapMonthsAreNamedAndHaveNoFestivals()
+        {
+            Lunar leap = new Lunar(new DateTime(2025, 7, 25));
+            Assert.Equal("闰六", leap.LunarMonthText);
+            Assert.Equal("初一", leap.LunarDayText);
+            Lunar after = new Lunar(new DateTime(2025, 8, 23));
+            Assert.Equal("七", after.LunarMonthText);
+            Assert.Equal(7, after.LunarMonth);
+            Lunar leapFifth = new Lunar(new DateTime(2009, 6, 27));
+            Assert.Equal("闰五初五", leapFifth.LunarMonthText + leapFifth.LunarDayText);
+            Assert.Null(leapFifth.LunarFete(leapFifth.LunarMonth, leapFifth.LunarDay));
+            Assert.Equal("乙巳", leap.LunarYearSexagenary);
+            Assert.Equal("蛇", leap.LunarYearAnimal);
         }
 
         [Fact]
