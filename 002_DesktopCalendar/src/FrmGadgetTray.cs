@@ -200,7 +200,9 @@ namespace DesktopCalendar
         #region 菜单反馈
         private void mnuExit_Click(object sender, System.EventArgs e)
         {
-            // Raises FormClosing on this form, which saves the gadgets.
+            // Raises FormClosing on this form, which saves the gadgets. Under Mono a visible
+            // tray icon can keep the message loop spinning after Exit, so it is hidden first.
+            notifyIcon.Visible = false;
             Application.Exit();
         }
 

@@ -2,8 +2,8 @@
  * stubs/Pabo.Calendar: stand-in for the third-party month calendar control that FrmMain uses
  * (not served by a package registry). It holds only the members FrmMain calls: it draws the
  * active month's grid with the weekday names, each day's number and its DateItem text, image
- * and back colour, rolls ActiveMonth past December or January into the next or previous year,
- * and raises DayDoubleClick with the clicked day's date as text.
+ * and back colour above an empty footer strip, rolls ActiveMonth past December or January
+ * into the next or previous year, and raises DayDoubleClick with the clicked day's date as text.
  */
 using System;
 using System.Collections.Generic;
@@ -115,6 +115,8 @@ namespace Pabo.Calendar
     public class MonthCalendar : Control
     {
         private const int WeekdayHeight = 30;
+        // An empty strip at the bottom where the footer goes; FrmMain's status bar covers it.
+        private const int FooterHeight = 30;
         private ActiveMonth activeMonth;
         private DateItemCollection dates = new DateItemCollection();
 
@@ -166,7 +168,7 @@ namespace Pabo.Calendar
 
         private SizeF CellSize()
         {
-            return new SizeF(Width / 7f, (Height - WeekdayHeight) / 6f);
+            return new SizeF(Width / 7f, (Height - WeekdayHeight - FooterHeight) / 6f);
         }
 
         private static void Fill(Graphics g, RectangleF rect, Color color, mcGradientMode mode)
