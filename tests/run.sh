@@ -14,7 +14,6 @@ total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
 skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$summary")
-pkill -f "stubs/web/server.py" || true
 rm -rf "$home" "$log"
 echo "$((${total:-0} - ${failed:-0} - ${skipped:-0})) passed, $((${failed:-0} + ${errors:-0})) failed"
 [ -n "$summary" ] && [ "$status" -eq 0 ] && [ "${failed:-1}" -eq 0 ] && [ "${errors:-1}" -eq 0 ]

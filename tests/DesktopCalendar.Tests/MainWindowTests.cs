@@ -114,10 +114,21 @@ namespace DesktopCalendar.Tests
         }
 
         [Fact]
+        public void ToolBoxPictureShowsItsHoverImageWhileTheMouseIsOver()
+        {
+            PictureBox pic = Get<PictureBox>(Open(), "picTask");
+            Color plain = ((Bitmap)pic.Image).GetPixel(0, 0);
+            Call(pic, "OnMouseEnter", EventArgs.Empty);
+            Assert.NotEqual(plain, ((Bitmap)pic.Image).GetPixel(0, 0));
+            Call(pic, "OnMouseLeave", EventArgs.Empty);
+            Assert.Equal(plain, ((Bitmap)pic.Image).GetPixel(0, 0));
+        }
+
+        [Fact]
         public void ShowGadgetStartsTheTrayProgram()
         {
             SetConfig("UserInfo/Config/ShowGadget", "True");
-            new FrmMain();
+            new FrmMain().Dispose();
             Assert.True(ProcessStarted("GadgetTray.exe"));
         }
     }

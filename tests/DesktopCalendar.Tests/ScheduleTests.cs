@@ -179,6 +179,55 @@ namespace DesktopCalendar.Tests
             Assert.Equal("True", Config("UserInfo/Config/ShowAlarm"));
         }
 
+        /// <summary>
+        /// Shows that month and double-clicks its first column just above the status bar, where
+        /// a six-week month has its sixth row.
+        /// </summary>
+        private string DoubleClickSixthRow(int year, int month)
+        {
+            MonthCalendar calendar = Get<MonthCalendar>(main, "monthCalendar");
+            calendar.ActiveMonth.Year = year;
+            calendar.ActiveMonth.Month = month;
+            Call(main, "ReFreshData");
+            StatusStrip status = Get<StatusStrip>(main, "statusStrip");
+            int y = calendar.PointToClient(status.Parent.PointToScreen(status.Location)).Y - 5;
+            string title = null;
+            Modal<Form>(delegate { Call(calendar, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, y, 0)); },
+                delegate(Form dialog) { title = Get<TextBox>(dialog, "txtTitle").Text; dialog.Close(); });
+            return title;
+        }
+
+        [Fact]
+        public void DoubleClickOpensTheDaysAnniversaryOrElseItsSchedule()
+        {
+            AddFavorite("生日", new DateTime(2027, 1, 31));
+            AddSchedule("出差", "公差", new DateTime(2026, 8, 30), null);
+            Assert.Equal("生日", DoubleClickSixthRow(2027, 1));
+            Assert.Equal("出差", DoubleClickSixthRow(2026, 8));
+        }
+
+        [Fact]
+        public void AnniversaryManagerListsAllAndModifiesTheChosenOne()
+        {
+            AddFavorite("生日", ThisMonth(6));
+            AddFavorite("结婚纪念日", ThisMonth(9));
+            Modal<FrmFavMgr>(delegate { Click(main, "tbtnFavMgr"); }, delegate(FrmFavMgr mgr)
+            {
+                DataGridView grid = Get<DataGridView>(mgr, "dgvFav");
+                Assert.Equal(2, grid.Rows.Count);
+                grid.Rows[1].Selected = true;
+                Modal<FrmFavDetail>(delegate { Get<Button>(mgr, "btnModify").PerformClick(); }, delegate(FrmFavDetail detail)
+                {
+                    Assert.Equal("生日", Get<TextBox>(detail, "txtTitle").Text);
+                    Get<TextBox>(detail, "txtTitle").Text = "妈妈生日";
+                    Get<Button>(detail, "btnSave").PerformClick();
+                });
+                Assert.Equal("妈妈生日", grid.Rows[1].Cells["标题"].Value);
+                Assert.Equal("结婚纪念日", grid.Rows[0].Cells["标题"].Value);
+                mgr.Close();
+            });
+        }
+
         [Fact]
         public void AboutShowsTheVersion()
         {

@@ -98,8 +98,34 @@ namespace DesktopCalendar.Tests
         }
 
         /// <summary>
-        /// Waits up to ten seconds for a process running that program, kills it and says whether
-        /// it came. Mono names every managed process after itself, so the command line tells.
+        /// Runs open, which shows a T modally, and hands that dialog to answer once it shows;
+        /// answer closes it. Returns the dialog.
+        /// </summary>
+        public static T Modal<T>(Action open, Action<T> answer) where T : Form
+        {
+            T shown = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is T && f.Modal && f.Visible) shown = (T)f;
+                }
+                if (shown == null) return;
+                timer.Stop();
+                answer(shown);
+            };
+            timer.Start();
+            open();
+            timer.Stop();
+            return shown;
+        }
+
+        /// <summary>
+        /// Waits up to ten seconds for a child of this process running that program, kills it and
+        /// says whether it came. Mono names every managed process after itself, so the command
+        /// line tells; the parent id (after the name in /proc/pid/stat) spares the user's own.
         /// </summary>
         public static bool ProcessStarted(string program)
         {
@@ -113,7 +139,9 @@ namespace DesktopCalendar.Tests
                     if (!int.TryParse(Path.GetFileName(dir), out pid) || pid == Process.GetCurrentProcess().Id) continue;
                     try
                     {
-                        if (!File.ReadAllText(cmdline).Contains(program)) continue;
+                        string stat = File.ReadAllText(Path.Combine(dir, "stat"));
+                        string parent = stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1];
+                        if (parent != Process.GetCurrentProcess().Id.ToString() || !File.ReadAllText(cmdline).Contains(program)) continue;
                         Process.GetProcessById(pid).Kill();
                         found = true;
                     }

@@ -14,21 +14,26 @@ namespace DesktopCalendar.Tests
         [Fact]
         public void StatusBarShowsTheLocalCitysWeather()
         {
-            FrmMain main = new FrmMain();
-            Call(main, "GetWeather");
-            ToolStripStatusLabel label = Get<ToolStripStatusLabel>(main, "tsslWeather");
-            Assert.Equal("城市：广州 | 天气：多云", label.Text);
-            Assert.Equal("广州：多云 | 25℃~16℃|北风 3-4级", label.ToolTipText);
-            Assert.NotNull(label.Image);
+            // Disposed, so its one-second timer does not tick in later tests' dialogs.
+            using (FrmMain main = new FrmMain())
+            {
+                Call(main, "GetWeather");
+                ToolStripStatusLabel label = Get<ToolStripStatusLabel>(main, "tsslWeather");
+                Assert.Equal("城市：广州 | 天气：多云", label.Text);
+                Assert.Equal("广州：多云 | 25℃~16℃|北风 3-4级", label.ToolTipText);
+                Assert.NotNull(label.Image);
+            }
         }
 
         [Fact]
         public void StatusBarSaysSoWhenTheStandInIsDown()
         {
-            FrmMain main = new FrmMain();
-            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
-            Call(main, "GetWeather");
-            Assert.Equal("查询天气失败!请检查网络连接...", Get<ToolStripStatusLabel>(main, "tsslWeather").Text);
+            using (FrmMain main = new FrmMain())
+            {
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+                Call(main, "GetWeather");
+                Assert.Equal("查询天气失败!请检查网络连接...", Get<ToolStripStatusLabel>(main, "tsslWeather").Text);
+            }
         }
 
         [Fact]
