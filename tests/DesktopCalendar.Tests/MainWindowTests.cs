@@ -24,13 +24,6 @@ namespace DesktopCalendar.Tests
             return Get<MonthCalendar>(main, "monthCalendar");
         }
 
-        private static void ShowMonth(FrmMain main, int year, int month)
-        {
-            Calendar(main).ActiveMonth.Year = year;
-            Calendar(main).ActiveMonth.Month = month;
-            Call(main, "LoadLunarDay");
-        }
-
         private static DateItem Day(FrmMain main, DateTime date)
         {
             MonthCalendar calendar = Calendar(main);

@@ -186,9 +186,7 @@ namespace DesktopCalendar.Tests
         private string DoubleClickSixthRow(int year, int month)
         {
             MonthCalendar calendar = Get<MonthCalendar>(main, "monthCalendar");
-            calendar.ActiveMonth.Year = year;
-            calendar.ActiveMonth.Month = month;
-            Call(main, "ReFreshData");
+            ShowMonth(main, year, month);
             StatusStrip status = Get<StatusStrip>(main, "statusStrip");
             int y = calendar.PointToClient(status.Parent.PointToScreen(status.Location)).Y - 5;
             string title = null;
@@ -216,11 +214,11 @@ namespace DesktopCalendar.Tests
                 DataGridView grid = Get<DataGridView>(mgr, "dgvFav");
                 Assert.Equal(2, grid.Rows.Count);
                 grid.Rows[1].Selected = true;
-                Modal<FrmFavDetail>(delegate { Get<Button>(mgr, "btnModify").PerformClick(); }, delegate(FrmFavDetail detail)
+                Modal<FrmFavDetail>(delegate { Press(mgr, "btnModify"); }, delegate(FrmFavDetail detail)
                 {
                     Assert.Equal("生日", Get<TextBox>(detail, "txtTitle").Text);
                     Get<TextBox>(detail, "txtTitle").Text = "妈妈生日";
-                    Get<Button>(detail, "btnSave").PerformClick();
+                    Press(detail, "btnSave");
                 });
                 Assert.Equal("妈妈生日", grid.Rows[1].Cells["标题"].Value);
                 Assert.Equal("结婚纪念日", grid.Rows[0].Cells["标题"].Value);

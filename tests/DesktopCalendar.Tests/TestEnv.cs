@@ -97,6 +97,15 @@ namespace DesktopCalendar.Tests
             Get<Button>(form, button).PerformClick();
         }
 
+        /// <summary>Shows that month in the main window's calendar with its lunar days.</summary>
+        public static void ShowMonth(FrmMain main, int year, int month)
+        {
+            Pabo.Calendar.MonthCalendar calendar = Get<Pabo.Calendar.MonthCalendar>(main, "monthCalendar");
+            calendar.ActiveMonth.Year = year;
+            calendar.ActiveMonth.Month = month;
+            Call(main, "LoadLunarDay");
+        }
+
         /// <summary>
         /// Runs open, which shows a T modally, and hands that dialog to answer once it shows;
         /// answer closes it. Returns the dialog.
@@ -129,6 +138,7 @@ namespace DesktopCalendar.Tests
         /// </summary>
         public static bool ProcessStarted(string program)
         {
+            string self = Process.GetCurrentProcess().Id.ToString();
             for (int i = 0; i < 100; i++)
             {
                 bool found = false;
@@ -136,12 +146,12 @@ namespace DesktopCalendar.Tests
                 {
                     int pid;
                     string cmdline = Path.Combine(dir, "cmdline");
-                    if (!int.TryParse(Path.GetFileName(dir), out pid) || pid == Process.GetCurrentProcess().Id) continue;
+                    if (!int.TryParse(Path.GetFileName(dir), out pid)) continue;
                     try
                     {
                         string stat = File.ReadAllText(Path.Combine(dir, "stat"));
                         string parent = stat.Substring(stat.LastIndexOf(')') + 2).Split(' ')[1];
-                        if (parent != Process.GetCurrentProcess().Id.ToString() || !File.ReadAllText(cmdline).Contains(program)) continue;
+                        if (parent != self || !File.ReadAllText(cmdline).Contains(program)) continue;
                         Process.GetProcessById(pid).Kill();
                         found = true;
                     }
