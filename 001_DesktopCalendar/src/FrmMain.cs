@@ -208,6 +208,12 @@ namespace DesktopCalendar
             if (ShowWeather)
             {
                 //若要显示天气则启动天气查询线程
+                // The thread hands its status bar texts to this window's thread through Invoke,
+                // which needs the window's handle even before the window is shown.
+                if (!IsHandleCreated)
+                {
+                    CreateHandle();
+                }
                 Thread t = new Thread(GetWeather);
                 t.IsBackground = true;
                 t.Start();
@@ -479,7 +485,7 @@ namespace DesktopCalendar
             try
             {
                 SqlHelper.ExecuteNonQuery(sql);
-                LoadSqlData();
+                ReFreshData();
             }
             catch
             {
@@ -494,7 +500,7 @@ namespace DesktopCalendar
                 MessageBox.Show("请选择需要修改的日程!", "小小桌面日历提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            new FrmEventDetail(dgvEvent.SelectedRows[0].Cells[0].Value.ToString(), new RefreshDataDgt(LoadSqlData)).ShowDialog();
+            new FrmEventDetail(dgvEvent.SelectedRows[0].Cells[0].Value.ToString(), new RefreshDataDgt(ReFreshData)).ShowDialog();
         }
 
         private void cmsDelete_Click(object sender, EventArgs e)
@@ -513,7 +519,7 @@ namespace DesktopCalendar
             {
                 SqlHelper.ExecuteNonQuery(sql);
                 MessageBox.Show("日程删除成功!", "小小桌面日历提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                LoadSqlData();
+                ReFreshData();
             }
             catch
             {
@@ -537,7 +543,7 @@ namespace DesktopCalendar
             try
             {
                 SqlHelper.ExecuteNonQuery(sql);
-                LoadSqlData();
+                ReFreshData();
             }
             catch
             {
@@ -556,7 +562,7 @@ namespace DesktopCalendar
             try
             {
                 SqlHelper.ExecuteNonQuery(sql);
-                LoadSqlData();
+                ReFreshData();
             }
             catch
             {
@@ -590,56 +596,61 @@ namespace DesktopCalendar
 
         /// <summary>
         /// 获取本地天气信息函数
+        /// It runs on the weather thread, so the status bar is changed only through Invoke, on the
+        /// window's own thread.
         /// </summary>
         private void GetWeather()
         {
-            tsslWeather.Text = "正在查询当前城市...";
+            Invoke((MethodInvoker)delegate { tsslWeather.Text = "正在查询当前城市..."; });
             try
             {
                 string localCity = Spider.GetLocalCity();
                 if (localCity == null)
                 {
-                    tsslWeather.Text = "查询当前城市信息失败！请检查网络连接...";
+                    Invoke((MethodInvoker)delegate { tsslWeather.Text = "查询当前城市信息失败！请检查网络连接..."; });
                     return;
                 }
-                tsslWeather.Text = "城市：" + localCity + " | " + "正在查询天气信息...";
+                Invoke((MethodInvoker)delegate { tsslWeather.Text = "城市：" + localCity + " | " + "正在查询天气信息..."; });
                 City tmpCity = City.GetCityByName(Spider.GetLocalCity());
                 Weather[] weatherList = Spider.GetWeather(tmpCity.Code, tmpCity.Name, 2);
 
-                // When the daytime text is a single space, the night forecast is shown instead.
-                // Its temperature range runs from tonight to tomorrow's daytime, which is why two
-                // days are requested.
-                if (weatherList[0].WeatherInfoDay != " ")
+                Invoke((MethodInvoker)delegate
                 {
-                    tsslWeather.Text = "城市：" + localCity + " | " + "天气：" + weatherList[0].WeatherInfoDay;
-                    tsslWeather.Image = weatherList[0].WeatherInfoDayImage;
-                    string strWindInfo = "";
-                    // The first two characters of each temperature string are dropped before the
-                    // two values are joined with "~".
-                    string temperature = weatherList[0].TemperatureDay.Substring(2) + "~" + weatherList[0].TemperatureNight.Substring(2);
-                    // The wind part is added to the tooltip only when there is wind text.
-                    if (weatherList[0].WindDay.Trim() != "")
+                    // When the daytime text is a single space, the night forecast is shown
+                    // instead. Its temperature range runs from tonight to tomorrow's daytime,
+                    // which is why two days are requested.
+                    if (weatherList[0].WeatherInfoDay != " ")
                     {
-                        strWindInfo = "|" + weatherList[0].WindDay;
+                        tsslWeather.Text = "城市：" + localCity + " | " + "天气：" + weatherList[0].WeatherInfoDay;
+                        tsslWeather.Image = weatherList[0].WeatherInfoDayImage;
+                        string strWindInfo = "";
+                        // The first two characters of each temperature string are dropped before
+                        // the two values are joined with "~".
+                        string temperature = weatherList[0].TemperatureDay.Substring(2) + "~" + weatherList[0].TemperatureNight.Substring(2);
+                        // The wind part is added to the tooltip only when there is wind text.
+                        if (weatherList[0].WindDay.Trim() != "")
+                        {
+                            strWindInfo = "|" + weatherList[0].WindDay;
+                        }
+                        tsslWeather.ToolTipText = localCity + "：" + weatherList[0].WeatherInfoDay + " | " + temperature + strWindInfo;
                     }
-                    tsslWeather.ToolTipText = localCity + "：" + weatherList[0].WeatherInfoDay + " | " + temperature + strWindInfo;
-                }
-                else
-                {
-                    tsslWeather.Text = "城市：" + localCity + " | " + "天气：" + weatherList[0].WeatherInfoNight;
-                    tsslWeather.Image = weatherList[0].WeatherInfoNightImage;
-                    string strWindInfo = "";
-                    string temperature = weatherList[0].TemperatureNight.Substring(2) + "~" + weatherList[1].TemperatureDay.Substring(2);
-                    if (weatherList[0].WindNight.Trim() != "")
+                    else
                     {
-                        strWindInfo = "|" + weatherList[0].WindNight;
+                        tsslWeather.Text = "城市：" + localCity + " | " + "天气：" + weatherList[0].WeatherInfoNight;
+                        tsslWeather.Image = weatherList[0].WeatherInfoNightImage;
+                        string strWindInfo = "";
+                        string temperature = weatherList[0].TemperatureNight.Substring(2) + "~" + weatherList[1].TemperatureDay.Substring(2);
+                        if (weatherList[0].WindNight.Trim() != "")
+                        {
+                            strWindInfo = "|" + weatherList[0].WindNight;
+                        }
+                        tsslWeather.ToolTipText = localCity + "：" + weatherList[0].WeatherInfoNight + " | " + temperature + strWindInfo;
                     }
-                    tsslWeather.ToolTipText = localCity + "：" + weatherList[0].WeatherInfoNight + " | " + temperature + strWindInfo;
-                }
+                });
             }
             catch
             {
-                tsslWeather.Text = "查询天气失败!请检查网络连接...";
+                Invoke((MethodInvoker)delegate { tsslWeather.Text = "查询天气失败!请检查网络连接..."; });
             }
         }
 
@@ -882,11 +893,21 @@ namespace DesktopCalendar
             // alarm; once an alarm is chosen it waits until AlarmTime passes.
             if (AlarmId == null)  //查询随后的闹钟
             {
-                // Finds a schedule for today whose alarm is still ahead. The times are compared as
-                // text, so the order is right only when AlarmTime is stored in the same form that
-                // ToShortTimeString gives under the current culture.
-                string sql = "select Id from Schedule where ShowDate='" + DateTime.Today.ToString("yyyy-MM-dd") + "' and AlarmTime>'" + DateTime.Now.ToShortTimeString() + "'";
-                object obj = SqlHelper.ExecuteScalar(sql);
+                // Finds today's schedule whose alarm is the next one ahead. AlarmTime holds
+                // ToShortTimeString text such as "9:05", which does not sort as text ("9:05" comes
+                // after "10:00"), so each time is parsed and the earliest one still ahead is taken.
+                string sql = "select Id, AlarmTime from Schedule where ShowDate='" + DateTime.Today.ToString("yyyy-MM-dd") + "' and AlarmTime<>''";
+                object obj = null;
+                DateTime next = DateTime.MaxValue;
+                foreach (DataRow dr in SqlHelper.GetDataTable(sql).Rows)
+                {
+                    DateTime time = DateTime.Parse(dr["AlarmTime"].ToString());
+                    if (time > DateTime.Now && time < next)
+                    {
+                        next = time;
+                        obj = dr["Id"];
+                    }
+                }
                 // With no alarm left today the timer stops. ReFreshData turns it on again after
                 // schedules are edited, so a newly added alarm is still found.
                 if (obj == null)
@@ -932,19 +953,19 @@ namespace DesktopCalendar
         {
             if (ShowAlarm && AlarmId != null)
             {
-                MessageBox.Show("double");
                 new FrmNotepad(AlarmId).Show();
             }
         }
 
         /// <summary>
-        /// The alarm timer is turned on again so that schedules added or changed in a dialog get
-        /// their alarms.
+        /// The alarm timer is turned on again, and the next alarm looked up anew, so that
+        /// schedules added, changed or deleted in a dialog or the list's menu get their alarms.
         /// </summary>
         private void ReFreshData()
         {
             LoadLunarDay();
             LoadSqlData();
+            AlarmId = null;
             if (ShowAlarm)
             {
                 timer.Enabled = true;

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
+using Thread = System.Threading.Thread;
 using System.Windows.Forms;
 using Pabo.Calendar;
 using MonthCalendar = Pabo.Calendar.MonthCalendar;
@@ -147,6 +149,60 @@ namespace DesktopCalendar.Tests
             FrmNotepad note = new FrmNotepad(Get<string>(main, "AlarmId"));
             Assert.Equal("开会啦开会啦开会啦", Get<Label>(note, "lblTitle").Text);
             Assert.Equal("闹钟：" + alarm, Get<Label>(note, "lblAlarm").Text);
+        }
+
+        [Fact]
+        public void ListMenuChangesReachTheCalendarAndTheAlarm()
+        {
+            DateTime otherDay = ThisMonth(DateTime.Today.Day == 1 ? 2 : 1);
+            AddSchedule("看书", "个人", otherDay, null);
+            AddSchedule("开会", "公差", DateTime.Today, DateTime.Now.AddMinutes(2).ToShortTimeString());
+            Call(main, "timer_Tick", main, EventArgs.Empty);
+            Assert.Equal("开会", Get<string>(main, "AlarmTitle"));
+            List().Rows[0].Selected = true;
+            // The inner call closes the question, the outer one the message that follows.
+            Modal<Form>(delegate { Modal<Form>(delegate { Click(main, "cmsDelete"); }, delegate(Form box) { box.Close(); }); },
+                delegate(Form box) { box.Close(); });
+            Assert.Equal(Color.Empty, Icon(DateTime.Today));
+            Call(main, "monthCalendar_DayDoubleClick", main, new DayClickEventArgs(DateTime.Today.ToShortDateString()));
+            // The deleted schedule's alarm is gone, and with no alarm left the timer stops.
+            Call(main, "timer_Tick", main, EventArgs.Empty);
+            Assert.Equal("闹钟：空闲", Get<ToolStripStatusLabel>(main, "tsslAlarm").Text);
+            Assert.False(Get<Timer>(main, "timer").Enabled);
+
+            List().Rows[0].Selected = true;
+            Modal<FrmEventDetail>(delegate { Click(main, "cmsModify"); }, delegate(FrmEventDetail detail)
+            {
+                Get<DateTimePicker>(detail, "dtpShowDate").Value = DateTime.Today;
+                Get<CheckBox>(detail, "chkbAlarm").Checked = true;
+                Get<DateTimePicker>(detail, "dtpAlarmTime").Value = DateTime.Now.AddMinutes(2);
+                Press(detail, "btnSave");
+            });
+            Assert.Equal(Colour("r_personal"), Icon(DateTime.Today));
+            Assert.Equal(Color.Empty, Icon(otherDay));
+            Assert.True(Get<Timer>(main, "timer").Enabled);
+            Call(main, "timer_Tick", main, EventArgs.Empty);
+            Assert.Equal("看书", Get<string>(main, "AlarmTitle"));
+        }
+
+        [Fact]
+        public void NextAlarmIsTheEarliestOneStillAheadToday()
+        {
+            // The program's own culture writes one-digit hours ("2:00"), which do not sort as text.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            try
+            {
+                AddSchedule("早起", "个人", DateTime.Today, "2:00");
+                AddSchedule("晚会", "约会", DateTime.Today, DateTime.Now.AddMinutes(2).ToShortTimeString());
+                AddSchedule("午会", "公差", DateTime.Today, DateTime.Now.AddMinutes(1).ToShortTimeString());
+                Call(main, "timer_Tick", main, EventArgs.Empty);
+                Assert.Equal("午会", Get<string>(main, "AlarmTitle"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
