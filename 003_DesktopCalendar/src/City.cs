@@ -143,7 +143,8 @@ namespace DesktopCalendar
             {
                 if (c.ProviceCode == ProvinceCode)
                 {
-                    return c.Name;
+                    // The short name is the last column, so it may keep a '\r' as in GetUrlCity.
+                    return c.Name.Trim();
                 }
             }
             return null;

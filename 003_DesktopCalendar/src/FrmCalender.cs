@@ -249,6 +249,7 @@ namespace DesktopCalendar
 
         private byte alpha = 255;
         private DateTime curDate = DateTime.Now.Date;//当期日期
+        private DateTime today = DateTime.Today;//计时器上次所见的今天
 
         private CldStyle style = CldStyle.Brooch;
         /// <summary>
@@ -314,9 +315,15 @@ namespace DesktopCalendar
             this.Size = new Size(bg.Width, bg.Height);
             // A new bitmap is created on every call, so text from the previous date never shows
             // under the new text.
+            Image oldImage = this.BackgroundImage;
             this.BackgroundImage = new Bitmap(this.Width, this.Height);
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
+            }
             Graphics g = Graphics.FromImage(this.BackgroundImage);
             g.DrawImage(bg, 0, 0, bg.Width, bg.Height);
+            bg.Dispose();
 
             InitDrawInfo();
             StringFormat format = new StringFormat();//居中绘制
@@ -328,6 +335,7 @@ namespace DesktopCalendar
             g.DrawString(strCnYearInfo, yearFont, yearBrush, yearRect, format);
             g.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;//抗锯齿
             g.DrawString(strDay, dayFont, dayBrush, dayRect, format);
+            g.Dispose();
           
             // This must come after all drawing, since SetBits copies BackgroundImage as it stands
             // at this point.
@@ -492,14 +500,15 @@ namespace DesktopCalendar
         #endregion
 
         /// <summary>
-        /// The timer fires every 60000 ms. A date browsed from the menu is not today, so the next
-        /// tick replaces it with today; such a date stays on screen for at most a minute.
+        /// The timer fires every 60000 ms. Only a new day moves the shown date to today, so a date
+        /// browsed from the menu stays until midnight.
         /// </summary>
         private void timer_Tick(object sender, EventArgs e)
         {
             //当前日期改变时需重新绘制 
-            if (curDate != DateTime.Today)
+            if (today != DateTime.Today)
             {
+                today = DateTime.Today;
                 curDate = DateTime.Today;
                 UpdateCurrentDateInfo();
                 Draw(alpha);
@@ -544,8 +553,7 @@ namespace DesktopCalendar
         }
         private void mnuToday_Click(object sender, EventArgs e)
         {
-            // DateTime.Now keeps the time of day, so curDate never equals DateTime.Today here. The
-            // next tick therefore still redraws, with the midnight date.
+            // DateTime.Now keeps the time of day; only its date is drawn.
             curDate = DateTime.Now;
             Draw(alpha);
         }

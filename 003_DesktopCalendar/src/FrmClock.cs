@@ -152,7 +152,12 @@ namespace DesktopCalendar
             curMinute = System.DateTime.Now.Minute;
             curSecond = System.DateTime.Now.Second;
 
+            Image oldImage = this.BackgroundImage;
             this.BackgroundImage = new Bitmap(this.Width, this.Height);
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
+            }
             Graphics g = Graphics.FromImage(this.BackgroundImage);
 
             g.DrawImage(img1, 0, 0, img1.Width, img1.Height);
@@ -168,10 +173,10 @@ namespace DesktopCalendar
             // 12 o'clock.
             g.RotateTransform(-(0.5f * 60f) * curHour - (0.5f * 60f) * (float)(curMinute / 60f));
 
-            // 6° per minute.
-            g.RotateTransform(360f * (float)((curMinute / 60f) + (curSecond / 60 / 60)));
+            // 6° per minute plus 0.1° per second; e.g. 10 min 30 s gives 63°.
+            g.RotateTransform(360f * (float)((curMinute / 60f) + (curSecond / 60f / 60)));
             g.DrawImage(img3, -img3.Width / 2, -img3.Height / 2, img3.Width, img3.Height);
-            g.RotateTransform(-360f * (float)((curMinute / 60f) + (curSecond / 60 / 60)));
+            g.RotateTransform(-360f * (float)((curMinute / 60f) + (curSecond / 60f / 60)));
 
             // 6° per second; e.g. 15 s gives 90°.
             g.RotateTransform(curSecond * 360 / 60f);
@@ -183,6 +188,7 @@ namespace DesktopCalendar
             // Back to the top-left origin so the overlay lines up with the dial.
             g.TranslateTransform(-this.Width / 2f, -this.Height / 2f);
             g.DrawImage(img6, 0, 0, img1.Width, img1.Height);
+            g.Dispose();
 
             this.SetBits(alpha);
 

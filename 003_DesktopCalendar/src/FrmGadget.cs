@@ -73,7 +73,10 @@ namespace DesktopCalendar
                 // Per-pixel blending with AC_SRC_ALPHA needs a 32-bit image with an alpha channel,
                 // so other formats are refused.
                 if (!Image.IsCanonicalPixelFormat(bmp.PixelFormat) || !Image.IsAlphaPixelFormat(bmp.PixelFormat))
+                {
+                    bmp.Dispose();
                     throw new ApplicationException("图片必须是32位带Alhpa通道的图片。");
+                }
                 IntPtr oldBits = IntPtr.Zero;
                 IntPtr screenDC = Win32.GetDC(IntPtr.Zero);
                 IntPtr hBitmap = IntPtr.Zero;
@@ -110,6 +113,7 @@ namespace DesktopCalendar
                     }
                     Win32.ReleaseDC(IntPtr.Zero, screenDC);
                     Win32.DeleteDC(memDc);
+                    bmp.Dispose();
                 }
 
             }

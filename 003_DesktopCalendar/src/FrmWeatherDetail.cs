@@ -103,7 +103,11 @@ namespace DesktopCalendar
         private void Query()
         {
             // Rows are cleared before any check, so an empty code or a failed fetch leaves the
-            // grid empty.
+            // grid empty. Each row's scaled image is released with it.
+            foreach (DataGridViewRow row in this.dataGridView.Rows)
+            {
+                ((Image)row.Cells[2].Value).Dispose();
+            }
             this.dataGridView.Rows.Clear();
 
             ListItem li = (ListItem)this.cmbCity.SelectedItem;
@@ -187,6 +191,7 @@ namespace DesktopCalendar
             // full size fills the new bitmap.
             g.ScaleTransform((float)(0.6), (float)(0.6));
             g.DrawImage(img, 0, 0, img.Width, img.Height);
+            g.Dispose();
 
             return nimg;
         }

@@ -121,7 +121,7 @@ namespace DesktopCalendar
             count = count < week.Length ? count : week.Length;
             if (c != "")
             {
-                weather = new Weather[count + 1];
+                weather = new Weather[count];
                 weather[0] = new Weather();
                 weather[0].City = city;
                 weather[0].WeatherInfoDayImage = null;
@@ -148,7 +148,8 @@ namespace DesktopCalendar
                 // gone.
                 weather[0].TimeNight = regex(ref c, "class=\"everyDayRightelse\"", true);
 
-                // Shifts the daily entries one slot to make room for entry 0.
+                // Shifts the daily entries one slot to make room for entry 0, which takes one of
+                // the count entries.
                 offset++;
                 count = count - 1;
             }
@@ -305,6 +306,10 @@ namespace DesktopCalendar
             catch
             {
                 return false;
+            }
+            finally
+            {
+                client.Dispose();
             }
             return true;
         }

@@ -1,7 +1,9 @@
 extern alias tray;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static DesktopCalendar.Tests.TestEnv;
@@ -11,14 +13,35 @@ namespace DesktopCalendar.Tests
 {
     public class WeatherTests : TestEnv
     {
+        /// <summary>
+        /// Opens the main window with the weather on, as the program starts, and pumps its
+        /// messages until the weather thread has left its last text; each change of the label
+        /// must come on this, the window's, thread.
+        /// </summary>
+        private ToolStripStatusLabel WeatherLabel(FrmMain main)
+        {
+            ToolStripStatusLabel label = Get<ToolStripStatusLabel>(main, "tsslWeather");
+            List<int> threads = new List<int>();
+            label.TextChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            main.Show();
+            for (int i = 0; i < 200 && !label.Text.Contains(" | 天气：") && !label.Text.StartsWith("查询天气失败"); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.NotEmpty(threads);
+            Assert.All(threads, id => Assert.Equal(Thread.CurrentThread.ManagedThreadId, id));
+            return label;
+        }
+
         [Fact]
         public void StatusBarShowsTheLocalCitysWeather()
         {
+            SetConfig("UserInfo/Config/ShowWeather", "True");
             // Disposed, so its one-second timer does not tick in later tests' dialogs.
             using (FrmMain main = new FrmMain())
             {
-                Call(main, "GetWeather");
-                ToolStripStatusLabel label = Get<ToolStripStatusLabel>(main, "tsslWeather");
+                ToolStripStatusLabel label = WeatherLabel(main);
                 Assert.Equal("城市：广州 | 天气：多云", label.Text);
                 Assert.Equal("广州：多云 | 25℃~16℃|北风 3-4级", label.ToolTipText);
                 Assert.NotNull(label.Image);
@@ -28,11 +51,11 @@ namespace DesktopCalendar.Tests
         [Fact]
         public void StatusBarSaysSoWhenTheStandInIsDown()
         {
+            SetConfig("UserInfo/Config/ShowWeather", "True");
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
             using (FrmMain main = new FrmMain())
             {
-                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
-                Call(main, "GetWeather");
-                Assert.Equal("查询天气失败!请检查网络连接...", Get<ToolStripStatusLabel>(main, "tsslWeather").Text);
+                Assert.Equal("查询天气失败!请检查网络连接...", WeatherLabel(main).Text);
             }
         }
 
@@ -45,7 +68,9 @@ namespace DesktopCalendar.Tests
             Assert.Equal("低温-6℃", weather[0].TemperatureNight);
             Assert.Equal("北风 小于3级", weather[0].WindNight);
             Assert.Equal("晴", weather[1].WeatherInfoDay);
-            Assert.Null(weather[3]);
+            // The night block is one of the three asked for, and every entry is filled.
+            Assert.Equal(3, weather.Length);
+            Assert.Equal("多云", weather[2].WeatherInfoNight);
         }
 
         [Fact]
