@@ -38,13 +38,22 @@ namespace DesktopCalendar
             catch
             {
                 // Fallback: all three gadgets are shown at full opacity, whatever their AutoStart
-                // says.
-                clock = new FrmClock(255);
-                clock.Show();
-                calender = new FrmCalender(255);
-                calender.Show();
-                weather = new FrmWeather(255);
-                weather.Show();
+                // says; one already open before the failure is kept.
+                if (clock == null || !clock.Created)
+                {
+                    clock = new FrmClock(255);
+                    clock.Show();
+                }
+                if (calender == null || !calender.Created)
+                {
+                    calender = new FrmCalender(255);
+                    calender.Show();
+                }
+                if (weather == null || !weather.Created)
+                {
+                    weather = new FrmWeather(255);
+                    weather.Show();
+                }
             }
 
             // The tray form itself stays hidden; the notify icon and its menu are the only visible
