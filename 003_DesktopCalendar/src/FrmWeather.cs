@@ -202,9 +202,15 @@ namespace DesktopCalendar
         {
             Bitmap bg = Properties.Resources.BLACK;
             this.Size = new Size(bg.Width, bg.Height);
+            Image oldImage = this.BackgroundImage;
             this.BackgroundImage = new Bitmap(this.Width, this.Height);
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
+            }
             Graphics g = Graphics.FromImage(this.BackgroundImage);
             g.DrawImage(bg, 0, 0, bg.Width, bg.Height);
+            bg.Dispose();
             g.TextRenderingHint = TextRenderingHint.AntiAliasGridFit;
 
             StringFormat format = new StringFormat();
@@ -240,6 +246,7 @@ namespace DesktopCalendar
             {
                 g.DrawString("查询天气失败", font, brush, new Rectangle(0, 0, this.Width, this.Height), format);
             }
+            g.Dispose();
 
             SetBits(alpha);
             GC.Collect();
