@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using System.Drawing.Imaging;
-
 namespace DesktopCalendar
 {
     /// <summary>
@@ -13,7 +11,7 @@ namespace DesktopCalendar
     {
         public string Code { get; set; }
         public string Name { get; set; }
-        public string ProviceCode { get; set; }
+        public string ProvinceCode { get; set; }
         public string Kind { get; set; }
         public string CityCode { get; set; }
 
@@ -31,14 +29,14 @@ namespace DesktopCalendar
         public static Province[] ReadProvince()
         {
             string strList = Properties.Resources.Province;
-            string[] citys = strList.Split('\n');
-            Province[] provinces = new Province[citys.Length];
+            string[] lines = strList.Split('\n');
+            Province[] provinces = new Province[lines.Length];
 
-            for (int i = 0; i < citys.Length; i++)
+            for (int i = 0; i < lines.Length; i++)
             {
                 provinces[i] = new Province();
-                string[] split = citys[i].Split(',');
-                provinces[i].ProviceCode = split[0];
+                string[] split = lines[i].Split(',');
+                provinces[i].ProvinceCode = split[0];
                 provinces[i].FullName = split[1];
                 provinces[i].Name = split[2];
             }
@@ -56,14 +54,14 @@ namespace DesktopCalendar
         public static City[] ReadCity(int kind)
         {
             string strList = Properties.Resources.City;
-            string[] citys = strList.Split('\n');
+            string[] lines = strList.Split('\n');
             List<City> list = new List<City>();
 
-            for (int i = 0; i < citys.Length; i++)
+            for (int i = 0; i < lines.Length; i++)
             {
                 City c = new City();
 
-                string[] split = citys[i].Split(',');
+                string[] split = lines[i].Split(',');
 
                 if (kind >= 0)
                 {
@@ -71,7 +69,7 @@ namespace DesktopCalendar
                     {
                         c.Code = split[0];
                         c.Name = split[1];
-                        c.ProviceCode = split[2];
+                        c.ProvinceCode = split[2];
                         c.Kind = split[3];
                         c.CityCode = split[4];
 
@@ -82,7 +80,7 @@ namespace DesktopCalendar
                 {
                     c.Code = split[0];
                     c.Name = split[1];
-                    c.ProviceCode = split[2];
+                    c.ProvinceCode = split[2];
                     c.Kind = split[3];
                     c.CityCode = split[4];
 
@@ -93,7 +91,7 @@ namespace DesktopCalendar
             return list.ToArray();
         }
 
-        public static City[] GetCityByProvinceCode(string provicecode)
+        public static City[] GetCityByProvinceCode(string provinceCode)
         {
             List<City> list = new List<City>();
 
@@ -104,7 +102,7 @@ namespace DesktopCalendar
 
             foreach (var c in cityall)
             {
-                if (c.ProviceCode == provicecode)
+                if (c.ProvinceCode == provinceCode)
                 {
                     list.Add(c);
                 }
@@ -132,7 +130,7 @@ namespace DesktopCalendar
             return null;
         }
 
-        public static string GetProvinceByProvinceCode(string ProvinceCode)
+        public static string GetProvinceByProvinceCode(string provinceCode)
         {
             if (provinceall == null)
             {
@@ -141,7 +139,7 @@ namespace DesktopCalendar
 
             foreach (var c in provinceall)
             {
-                if (c.ProviceCode == ProvinceCode)
+                if (c.ProvinceCode == provinceCode)
                 {
                     // The short name is the last column, so it may keep a '\r' as in GetUrlCity.
                     return c.Name.Trim();
@@ -167,7 +165,7 @@ namespace DesktopCalendar
                 {
                     // Trim drops whitespace, including a '\r' that splitting on '\n' alone leaves
                     // on the last column.
-                    return c.ProviceCode.Trim() + @"/" + c.CityCode.Trim();
+                    return c.ProvinceCode.Trim() + @"/" + c.CityCode.Trim();
                 }
             }
             return "";
@@ -176,7 +174,7 @@ namespace DesktopCalendar
 
     public class Province
     {
-        public string ProviceCode { get; set; }
+        public string ProvinceCode { get; set; }
         public string FullName { get; set; }
         public string Name { get; set; }
     }

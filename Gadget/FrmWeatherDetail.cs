@@ -45,7 +45,7 @@ namespace DesktopCalendar
                 // The province code becomes Value, which the province handler later passes to
                 // City.GetCityByProvinceCode, and the name becomes Text, which the combo box
                 // displays.
-                ListItem listitem = new ListItem(p.ProviceCode, p.Name);
+                ListItem listitem = new ListItem(p.ProvinceCode, p.Name);
                 this.cmbProvince.Items.Add(listitem);
             }
             this.cmbProvince.DisplayMember = "Text";

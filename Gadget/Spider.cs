@@ -19,9 +19,9 @@ namespace DesktopCalendar
             try
             {
                 byte[] data = client.DownloadData(url);
-                string resualt = Encoding.Default.GetString(data);
+                string result = Encoding.Default.GetString(data);
 
-                return resualt;
+                return result;
             }
             catch (Exception e)
             {
@@ -37,7 +37,7 @@ namespace DesktopCalendar
             try
             {
                 string text = GetPageText(url);
-                Weather[] weather = Weather.PasreCityWeather(city, text, count);
+                Weather[] weather = Weather.ParseCityWeather(city, text, count);
 
                 return weather;
             }
@@ -54,15 +54,15 @@ namespace DesktopCalendar
             try
             {
                 byte[] data = client.DownloadData("http://www.ip138.com/ips.asp");
-                string resualt = Encoding.GetEncoding("gb2312").GetString(data);
+                string result = Encoding.GetEncoding("gb2312").GetString(data);
 
                 // 9 is the length of "您的IP地址是：[", so the text starts right after the bracket.
-                resualt = resualt.Substring(resualt.IndexOf("您的IP地址是：[") + 9);
-                resualt = resualt.Substring(0, resualt.IndexOf("<br/>"));
+                result = result.Substring(result.IndexOf("您的IP地址是：[") + 9);
+                result = result.Substring(0, result.IndexOf("<br/>"));
 
                 // The full-width colon is a separator too; the fourth remaining token is returned
                 // as the city.
-                string[] s = resualt.Split(new char[] { ']', '：', '省', '市', '区', ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] s = result.Split(new char[] { ']', '：', '省', '市', '区', ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
                 return s[3];
             }

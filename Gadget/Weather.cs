@@ -68,11 +68,11 @@ namespace DesktopCalendar
 
         public override string ToString()
         {
-            string resualt = "\r\n";
-            string info = "日期：" + this.Date + resualt;
-            info += "天气：" + this.WeatherInfoDay + resualt;
-            info += "温度：" + this.TemperatureDay + resualt;
-            info += "风：" + this.WindDay + resualt;
+            string newLine = "\r\n";
+            string info = "日期：" + this.Date + newLine;
+            info += "天气：" + this.WeatherInfoDay + newLine;
+            info += "温度：" + this.TemperatureDay + newLine;
+            info += "风：" + this.WindDay + newLine;
             return info;
         }
 
@@ -102,7 +102,7 @@ namespace DesktopCalendar
         /// When an "everyDayelse" block exists, slot 0 holds its night-only data with the day
         /// fields set to " ", and the daily blocks follow from slot 1.
         /// </summary>
-        public static Weather[] PasreCityWeather(string city, string cityWeatherPageText, int count)
+        public static Weather[] ParseCityWeather(string city, string cityWeatherPageText, int count)
         {
             //把"今明天气预报"的标签移除
             cityWeatherPageText = regex(ref cityWeatherPageText, "class=\"zdjbxxContent\" style=", true);

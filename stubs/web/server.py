@@ -70,7 +70,7 @@ def forecast_page(path):
     if not rows:
         return None
     today = datetime.date.today()
-    # PasreCityWeather reads only what stands inside the zdjbxxContent block.
+    # ParseCityWeather reads only what stands inside the zdjbxxContent block.
     body = ['<div class="zdjbxxContent" style="display:block">\n']
     body += [night_block(row) for row in rows if row[1] == "night"]
     for row in rows:
