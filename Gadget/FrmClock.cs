@@ -19,7 +19,7 @@ namespace DesktopCalendar
             Trad = 3
         }
 
-        private Image img1, img2, img3, img4, img5, img6;
+        private Image imgDial, imgHour, imgMinute, imgSecond, imgDot, imgHighlights;
 
         private byte alpha = 0xff;
         private ClockStyle style = ClockStyle.System;
@@ -91,53 +91,52 @@ namespace DesktopCalendar
         /// </summary>
         public void SetStyle()
         {
-            // img1 is the dial and sets the form size; img2 to img5 are the hour, minute and
-            // second hands and the centre dot, drawn centred; img6 is an overlay drawn last at
-            // dial size. Every style must set all six.
+            // The dial sets the form size; the hands and the centre dot are drawn centred; the
+            // highlights are an overlay drawn last at dial size. Every style must set all six.
             switch (this.style)
             {
                 case ClockStyle.System:
 
-                    this.img1 = new Bitmap(Properties.Resources.system);
-                    this.img2 = new Bitmap(Properties.Resources.system_h);
-                    this.img3 = new Bitmap(Properties.Resources.system_m);
-                    this.img4 = new Bitmap(Properties.Resources.system_s);
-                    this.img5 = new Bitmap(Properties.Resources.system_dot);
-                    this.img6 = new Bitmap(Properties.Resources.system_highlights);
+                    this.imgDial = new Bitmap(Properties.Resources.system);
+                    this.imgHour = new Bitmap(Properties.Resources.system_h);
+                    this.imgMinute = new Bitmap(Properties.Resources.system_m);
+                    this.imgSecond = new Bitmap(Properties.Resources.system_s);
+                    this.imgDot = new Bitmap(Properties.Resources.system_dot);
+                    this.imgHighlights = new Bitmap(Properties.Resources.system_highlights);
                     break;
 
                 case ClockStyle.Trad:
 
-                    this.img1 = new Bitmap(Properties.Resources.trad);
-                    this.img2 = new Bitmap(Properties.Resources.trad_h);
-                    this.img3 = new Bitmap(Properties.Resources.trad_m);
-                    this.img4 = new Bitmap(Properties.Resources.trad_s);
-                    this.img5 = new Bitmap(Properties.Resources.trad_dot);
-                    this.img6 = new Bitmap(Properties.Resources.trad_highlights);
+                    this.imgDial = new Bitmap(Properties.Resources.trad);
+                    this.imgHour = new Bitmap(Properties.Resources.trad_h);
+                    this.imgMinute = new Bitmap(Properties.Resources.trad_m);
+                    this.imgSecond = new Bitmap(Properties.Resources.trad_s);
+                    this.imgDot = new Bitmap(Properties.Resources.trad_dot);
+                    this.imgHighlights = new Bitmap(Properties.Resources.trad_highlights);
                     break;
 
                 case ClockStyle.Modern:
 
-                    this.img1 = new Bitmap(Properties.Resources.modern);
-                    this.img2 = new Bitmap(Properties.Resources.modern_h);
-                    this.img3 = new Bitmap(Properties.Resources.modern_m);
-                    this.img4 = new Bitmap(Properties.Resources.modern_s);
-                    this.img5 = new Bitmap(Properties.Resources.modern_dot);
-                    this.img6 = new Bitmap(Properties.Resources.modern_highlights);
+                    this.imgDial = new Bitmap(Properties.Resources.modern);
+                    this.imgHour = new Bitmap(Properties.Resources.modern_h);
+                    this.imgMinute = new Bitmap(Properties.Resources.modern_m);
+                    this.imgSecond = new Bitmap(Properties.Resources.modern_s);
+                    this.imgDot = new Bitmap(Properties.Resources.modern_dot);
+                    this.imgHighlights = new Bitmap(Properties.Resources.modern_highlights);
                     break;
 
                 case ClockStyle.Flower:
 
-                    this.img1 = new Bitmap(Properties.Resources.flower);
-                    this.img2 = new Bitmap(Properties.Resources.flower_h);
-                    this.img3 = new Bitmap(Properties.Resources.flower_m);
-                    this.img4 = new Bitmap(Properties.Resources.flower_s);
-                    this.img5 = new Bitmap(Properties.Resources.flower_dot);
-                    this.img6 = new Bitmap(Properties.Resources.flower_highlights);
+                    this.imgDial = new Bitmap(Properties.Resources.flower);
+                    this.imgHour = new Bitmap(Properties.Resources.flower_h);
+                    this.imgMinute = new Bitmap(Properties.Resources.flower_m);
+                    this.imgSecond = new Bitmap(Properties.Resources.flower_s);
+                    this.imgDot = new Bitmap(Properties.Resources.flower_dot);
+                    this.imgHighlights = new Bitmap(Properties.Resources.flower_highlights);
                     break;
             }
 
-            this.Size = new System.Drawing.Size(img1.Width, img1.Height);
+            this.Size = new System.Drawing.Size(imgDial.Width, imgDial.Height);
         }
 
         /// <summary>
@@ -160,34 +159,34 @@ namespace DesktopCalendar
             }
             Graphics g = Graphics.FromImage(this.BackgroundImage);
 
-            g.DrawImage(img1, 0, 0, img1.Width, img1.Height);
+            g.DrawImage(imgDial, 0, 0, imgDial.Width, imgDial.Height);
             // With the origin at the centre, each hand rotates about the dial centre; drawing at
             // minus half its size centres the image.
             g.TranslateTransform(this.Width / 2f, this.Height / 2f);
 
             // 30° per hour plus 30° × minute/60; e.g. 3:30 gives 90 + 15 = 105°. Hours 13 to 23
             // pass 360°, which lands on the same angle.
-            g.RotateTransform((0.5f * 60f) * curHour + ((0.5f * 60f) * (float)(curMinute / 60f)));
-            g.DrawImage(img2, -img2.Width / 2, -img2.Height / 2, img2.Width, img2.Height);
+            g.RotateTransform((0.5f * 60f) * curHour + ((0.5f * 60f) * (curMinute / 60f)));
+            g.DrawImage(imgHour, -imgHour.Width / 2, -imgHour.Height / 2, imgHour.Width, imgHour.Height);
             // Each rotation is undone right after its hand is drawn so the next hand starts from
             // 12 o'clock.
-            g.RotateTransform(-(0.5f * 60f) * curHour - (0.5f * 60f) * (float)(curMinute / 60f));
+            g.RotateTransform(-(0.5f * 60f) * curHour - (0.5f * 60f) * (curMinute / 60f));
 
             // 6° per minute plus 0.1° per second; e.g. 10 min 30 s gives 63°.
-            g.RotateTransform(360f * (float)((curMinute / 60f) + (curSecond / 60f / 60)));
-            g.DrawImage(img3, -img3.Width / 2, -img3.Height / 2, img3.Width, img3.Height);
-            g.RotateTransform(-360f * (float)((curMinute / 60f) + (curSecond / 60f / 60)));
+            g.RotateTransform(360f * ((curMinute / 60f) + (curSecond / 60f / 60)));
+            g.DrawImage(imgMinute, -imgMinute.Width / 2, -imgMinute.Height / 2, imgMinute.Width, imgMinute.Height);
+            g.RotateTransform(-360f * ((curMinute / 60f) + (curSecond / 60f / 60)));
 
             // 6° per second; e.g. 15 s gives 90°.
             g.RotateTransform(curSecond * 360 / 60f);
-            g.DrawImage(img4, -img4.Width / 2, -img4.Height / 2, img4.Width, img4.Height);
+            g.DrawImage(imgSecond, -imgSecond.Width / 2, -imgSecond.Height / 2, imgSecond.Width, imgSecond.Height);
             g.RotateTransform(-curSecond * 360 / 60f);
 
-            g.DrawImage(img5, -img5.Width / 2, -img5.Height / 2, img5.Width, img5.Height);
+            g.DrawImage(imgDot, -imgDot.Width / 2, -imgDot.Height / 2, imgDot.Width, imgDot.Height);
 
             // Back to the top-left origin so the overlay lines up with the dial.
             g.TranslateTransform(-this.Width / 2f, -this.Height / 2f);
-            g.DrawImage(img6, 0, 0, img1.Width, img1.Height);
+            g.DrawImage(imgHighlights, 0, 0, imgDial.Width, imgDial.Height);
             g.Dispose();
 
             this.SetBits(alpha);
