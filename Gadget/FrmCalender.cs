@@ -24,7 +24,7 @@ namespace DesktopCalendar
         private System.Windows.Forms.ToolStripMenuItem mnuTomorrow;
         private System.Windows.Forms.ToolStripMenuItem mnuPrevMonth;
         private System.Windows.Forms.ToolStripMenuItem mnuNextMonth;
-        private System.Windows.Forms.ToolStripMenuItem mnuStyleBlaskBg;
+        private System.Windows.Forms.ToolStripMenuItem mnuStyleBlackBg;
         private System.Windows.Forms.ToolStripMenuItem mnuStyleBrooch;
         private System.Windows.Forms.ToolStripMenuItem mnuStyleCardSon;
         private System.Windows.Forms.ToolStripMenuItem mnuStyleOldPaper;
@@ -51,7 +51,7 @@ namespace DesktopCalendar
             this.timer = new System.Windows.Forms.Timer(this.components);
             this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuStyle = new System.Windows.Forms.ToolStripMenuItem();
-            this.mnuStyleBlaskBg = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStyleBlackBg = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStyleBrooch = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStyleCardSon = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuStyleOldPaper = new System.Windows.Forms.ToolStripMenuItem();
@@ -96,7 +96,7 @@ namespace DesktopCalendar
             // mnuStyle
             // 
             this.mnuStyle.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuStyleBlaskBg,
+            this.mnuStyleBlackBg,
             this.mnuStyleBrooch,
             this.mnuStyleCardSon,
             this.mnuStyleOldPaper});
@@ -104,12 +104,12 @@ namespace DesktopCalendar
             this.mnuStyle.Size = new System.Drawing.Size(122, 22);
             this.mnuStyle.Text = "皮肤";
             // 
-            // mnuStyleBlaskBg
+            // mnuStyleBlackBg
             // 
-            this.mnuStyleBlaskBg.Name = "mnuStyleBlaskBg";
-            this.mnuStyleBlaskBg.Size = new System.Drawing.Size(123, 22);
-            this.mnuStyleBlaskBg.Text = "BlackBg";
-            this.mnuStyleBlaskBg.Click += new System.EventHandler(this.mnuStyleBlaskBg_Click);
+            this.mnuStyleBlackBg.Name = "mnuStyleBlackBg";
+            this.mnuStyleBlackBg.Size = new System.Drawing.Size(123, 22);
+            this.mnuStyleBlackBg.Text = "BlackBg";
+            this.mnuStyleBlackBg.Click += new System.EventHandler(this.mnuStyleBlackBg_Click);
             // 
             // mnuStyleBrooch
             // 
@@ -449,11 +449,10 @@ namespace DesktopCalendar
             // The lunar line reads: sexagenary year, zodiac animal, 年, two spaces, lunar month, 月,
             // lunar day.
             Lunar lunar = new Lunar(curDate);
-            string sss = lunar.LunarYearSexagenary;
-            sss+=lunar.LunarYearAnimal+"年  ";
-            sss += lunar.LunarMonthText + "月";
-            sss +=lunar.LunarDayText;
-            strCnYearInfo = sss;
+            strCnYearInfo = lunar.LunarYearSexagenary;
+            strCnYearInfo += lunar.LunarYearAnimal + "年  ";
+            strCnYearInfo += lunar.LunarMonthText + "月";
+            strCnYearInfo += lunar.LunarDayText;
         }
 
         /// <summary>
@@ -532,7 +531,7 @@ namespace DesktopCalendar
             this.Top = 200;
         }
 
-        private void mnuStyleBlaskBg_Click(object sender, EventArgs e)
+        private void mnuStyleBlackBg_Click(object sender, EventArgs e)
         {
             this.Style = CldStyle.BlackBg;
         }
@@ -623,10 +622,9 @@ namespace DesktopCalendar
             dic.Add("LY",this.Top.ToString());
             dic.Add("Style",style.ToString());
             dic.Add("Alpha", alpha.ToString());
-            XmlAccess xml;
-                xml = new XmlAccess(Common.ConfigPath);
-                xml.UpdateNode("UserInfo/Gadget/Calender", dic);
-                xml.SaveXml();
+            XmlAccess xml = new XmlAccess(Common.ConfigPath);
+            xml.UpdateNode("UserInfo/Gadget/Calender", dic);
+            xml.SaveXml();
         }
 
         /// <summary>
