@@ -82,9 +82,8 @@ namespace DesktopCalendar
         private void cmbProvince_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ListItem li = (ListItem)this.cmbProvince.SelectedItem;
-            string span = li.Value;
 
-            City[] cities = City.GetCityByProvinceCode(span);
+            City[] cities = City.GetCityByProvinceCode(li.Value);
 
             // Clearing first means no cities from the earlier province remain; the new first city
             // is selected but not queried until the button is clicked.
@@ -187,9 +186,7 @@ namespace DesktopCalendar
             Bitmap nimg = new Bitmap((int)(img.Width * p), (int)(img.Height * p));
 
             Graphics g = Graphics.FromImage(nimg);
-            // The scale is the literal 0.6, which matches what every caller passes, so drawing at
-            // full size fills the new bitmap.
-            g.ScaleTransform((float)(0.6), (float)(0.6));
+            g.ScaleTransform((float)p, (float)p);
             g.DrawImage(img, 0, 0, img.Width, img.Height);
             g.Dispose();
 

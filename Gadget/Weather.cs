@@ -251,15 +251,13 @@ namespace DesktopCalendar
             string pattern = @"<(?<div>[\w]+)[^>]*\s" + pat + @"[^>]*>((?<Nested><\k<div>[^>]*>)|</\k<div>>(?<-Nested>)|.*?)*</\k<div>>";
             Regex r = new Regex(pattern, RegexOptions.IgnoreCase | RegexOptions.Singleline);
             Match m = r.Match(str);
-            string reg = "";
-            List<string> str2 = new List<string>();
+            List<string> elements = new List<string>();
             while (m.Success)
             {
-                reg = m.Groups[0].Value;
-                str2.Add(reg);
+                elements.Add(m.Groups[0].Value);
                 m = m.NextMatch();
             }
-            return str2.ToArray();
+            return elements.ToArray();
         }
 
         /// <summary>
