@@ -8,7 +8,7 @@ namespace DesktopCalendar{
 
         private System.Windows.Forms.GroupBox groupBox;
         private System.Windows.Forms.CheckBox chkbWeather;
-        private System.Windows.Forms.CheckBox chklbCalender;
+        private System.Windows.Forms.CheckBox chkbCalender;
         private System.Windows.Forms.CheckBox chkbClock;
         private System.Windows.Forms.CheckBox chkbAutoStart;
         private System.Windows.Forms.Button btnYes;
@@ -39,7 +39,7 @@ namespace DesktopCalendar{
             this.groupBox = new System.Windows.Forms.GroupBox();
             this.chkbAutoStart = new System.Windows.Forms.CheckBox();
             this.chkbClock = new System.Windows.Forms.CheckBox();
-            this.chklbCalender = new System.Windows.Forms.CheckBox();
+            this.chkbCalender = new System.Windows.Forms.CheckBox();
             this.chkbWeather = new System.Windows.Forms.CheckBox();
             this.btnYes = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -49,7 +49,7 @@ namespace DesktopCalendar{
             // groupBox
             // 
             this.groupBox.Controls.Add(this.chkbWeather);
-            this.groupBox.Controls.Add(this.chklbCalender);
+            this.groupBox.Controls.Add(this.chkbCalender);
             this.groupBox.Controls.Add(this.chkbClock);
             this.groupBox.Controls.Add(this.chkbAutoStart);
             this.groupBox.Location = new System.Drawing.Point(8, 10);
@@ -79,15 +79,15 @@ namespace DesktopCalendar{
             this.chkbClock.Text = "显示时钟";
             this.chkbClock.UseVisualStyleBackColor = true;
             // 
-            // chklbCalender
+            // chkbCalender
             // 
-            this.chklbCalender.AutoSize = true;
-            this.chklbCalender.Location = new System.Drawing.Point(25, 94);
-            this.chklbCalender.Name = "chklbCalender";
-            this.chklbCalender.Size = new System.Drawing.Size(72, 16);
-            this.chklbCalender.TabIndex = 2;
-            this.chklbCalender.Text = "显示日历";
-            this.chklbCalender.UseVisualStyleBackColor = true;
+            this.chkbCalender.AutoSize = true;
+            this.chkbCalender.Location = new System.Drawing.Point(25, 94);
+            this.chkbCalender.Name = "chkbCalender";
+            this.chkbCalender.Size = new System.Drawing.Size(72, 16);
+            this.chkbCalender.TabIndex = 2;
+            this.chkbCalender.Text = "显示日历";
+            this.chkbCalender.UseVisualStyleBackColor = true;
             // 
             // chkbWeather
             // 

@@ -28,10 +28,10 @@ namespace DesktopCalendar
 
             // Only the exact text "True" checks a box; a missing or different value leaves it
             // unchecked.
-            chkbAutoStart.Checked = AutoStart == "True" ? true : false;
-            chkbClock.Checked = clockAutoStart == "True" ? true : false;
-            chklbCalender.Checked = calenderAutoStart == "True" ? true : false;
-            chkbWeather.Checked = weatherAutoStart == "True" ? true : false;
+            chkbAutoStart.Checked = AutoStart == "True";
+            chkbClock.Checked = clockAutoStart == "True";
+            chkbCalender.Checked = calenderAutoStart == "True";
+            chkbWeather.Checked = weatherAutoStart == "True";
         }
 
         private void btnCancel_Click(object sender, System.EventArgs e)
@@ -45,7 +45,7 @@ namespace DesktopCalendar
             // bool.ToString() gives "True"/"False", the form the loaders compare against.
             Access.UpdateAttribute("UserInfo/Gadget", "AutoStart", chkbAutoStart.Checked.ToString());
             Access.UpdateNode("UserInfo/Gadget/Clock/AutoStart", chkbClock.Checked.ToString());
-            Access.UpdateNode("UserInfo/Gadget/Calender/AutoStart", chklbCalender.Checked.ToString());
+            Access.UpdateNode("UserInfo/Gadget/Calender/AutoStart", chkbCalender.Checked.ToString());
             Access.UpdateNode("UserInfo/Gadget/Weather/AutoStart", chkbWeather.Checked.ToString());
             Access.SaveXml();
 
@@ -56,7 +56,7 @@ namespace DesktopCalendar
                 parent.ShowClock(true);
             }
 
-            if (chklbCalender.Checked && (parent.calender == null || !parent.calender.Created))
+            if (chkbCalender.Checked && (parent.calender == null || !parent.calender.Created))
             {
                 parent.ShowCalender(true);
             }
