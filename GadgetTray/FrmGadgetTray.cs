@@ -97,13 +97,13 @@ namespace DesktopCalendar
             Dictionary<string, string> Settings = Access.Visit("UserInfo/Gadget/Clock");
 
             // Case-sensitive match against the "True" that bool.ToString() writes.
-            if (Settings["AutoStart"].ToString() == "True" || flag)
+            if (Settings["AutoStart"] == "True" || flag)
             {
                 try
                 {
                     // Empty, non-numeric or out-of-range text (e.g. "300") throws, which gives
                     // full opacity 255.
-                    byte Alpha = byte.Parse(Settings["Alpha"].ToString());
+                    byte Alpha = byte.Parse(Settings["Alpha"]);
                     clock = new FrmClock(Alpha);
 
                 }
@@ -113,15 +113,15 @@ namespace DesktopCalendar
                 }
 
                 // An empty Style keeps the form's default style.
-                if (Settings["Style"].ToString() != "")
+                if (Settings["Style"] != "")
                 {
-                    clock.Style = (FrmClock.ClockStyle)Common.GetEnum(typeof(FrmClock.ClockStyle), Settings["Style"].ToString());
+                    clock.Style = (FrmClock.ClockStyle)Common.GetEnum(typeof(FrmClock.ClockStyle), Settings["Style"]);
                 }
 
                 int l, t;
                 // Not caught here: a bad LX/LY goes up to the caller.
-                l = int.Parse(Settings["LX"].ToString());
-                t = int.Parse(Settings["LY"].ToString());
+                l = int.Parse(Settings["LX"]);
+                t = int.Parse(Settings["LY"]);
                 // (0,0) counts as "never saved", so the form keeps its own start position.
                 if (l != 0 || t != 0)
                 {
@@ -137,12 +137,12 @@ namespace DesktopCalendar
             if (calender != null && calender.Created) return;
             Dictionary<string, string> Settings = Access.Visit("UserInfo/Gadget/Calender");
 
-            if (Settings["AutoStart"].ToString() == "True" || flag)
+            if (Settings["AutoStart"] == "True" || flag)
             {
                 byte Alpha;
                 try
                 {
-                    Alpha = byte.Parse(Settings["Alpha"].ToString());
+                    Alpha = byte.Parse(Settings["Alpha"]);
                     calender = new FrmCalender(Alpha);
 
                 }
@@ -151,13 +151,13 @@ namespace DesktopCalendar
                     calender = new FrmCalender(255);
                 }
 
-                if (Settings["Style"].ToString() != "")
+                if (Settings["Style"] != "")
                 {
-                    calender.Style = (FrmCalender.CldStyle)Common.GetEnum(typeof(FrmCalender.CldStyle), Settings["Style"].ToString());
+                    calender.Style = (FrmCalender.CldStyle)Common.GetEnum(typeof(FrmCalender.CldStyle), Settings["Style"]);
                 }
                 int l, t;
-                l = int.Parse(Settings["LX"].ToString());
-                t = int.Parse(Settings["LY"].ToString());
+                l = int.Parse(Settings["LX"]);
+                t = int.Parse(Settings["LY"]);
                 if (l != 0 || t != 0)
                 {
                     calender.Left = l;
@@ -171,21 +171,21 @@ namespace DesktopCalendar
         {
             if (weather != null && weather.Created) return;
             Dictionary<string, string> Settings = Access.Visit("UserInfo/Gadget/Weather");
-            if (Settings["AutoStart"].ToString() == "True" || flag)
+            if (Settings["AutoStart"] == "True" || flag)
             {
                 byte Alpha;
                 // Without both City and CityCode the weather gadget uses its default constructor,
                 // and the saved Alpha is ignored.
-                if (Settings["City"].ToString() != "" && Settings["CityCode"].ToString() != "")
+                if (Settings["City"] != "" && Settings["CityCode"] != "")
                 {
                     try
                     {
-                        Alpha = byte.Parse(Settings["Alpha"].ToString());
-                        weather = new FrmWeather(Alpha, Settings["City"].ToString(), Settings["CityCode"].ToString());
+                        Alpha = byte.Parse(Settings["Alpha"]);
+                        weather = new FrmWeather(Alpha, Settings["City"], Settings["CityCode"]);
                     }
                     catch
                     {
-                        weather = new FrmWeather(255, Settings["City"].ToString(), Settings["CityCode"].ToString());
+                        weather = new FrmWeather(255, Settings["City"], Settings["CityCode"]);
                     }
                 }
                 else
@@ -194,8 +194,8 @@ namespace DesktopCalendar
                 }
 
                 int l, t;
-                l = int.Parse(Settings["LX"].ToString());
-                t = int.Parse(Settings["LY"].ToString());
+                l = int.Parse(Settings["LX"]);
+                t = int.Parse(Settings["LY"]);
                 if (l != 0 || t != 0)
                 {
                     weather.Left = l;
