@@ -65,7 +65,7 @@ namespace DesktopCalendar
         /// Row 0 holds the common-year month lengths and row 1 the leap-year lengths. Index with
         /// month - 1.
         /// </summary>
-        private static int[][] LeapMonth = new int[][] {
+        private static int[][] MonthDays = new int[][] {
             new int[12]
             {
                 31, 28, 31, 30, 31, 30,
@@ -78,7 +78,7 @@ namespace DesktopCalendar
             }
         };
         private int eNoteX;
-        private int eNotey;
+        private int eNoteY;
 
         private Splitter splitter;
         private Label lblToolBox;
@@ -256,10 +256,10 @@ namespace DesktopCalendar
             monthCalendar.ActiveMonth.Year = DateTime.Today.Year;
             monthCalendar.ActiveMonth.Month = DateTime.Today.Month;
             monthCalendar.Weekdays.BackColor1 = Color.FromArgb(52, 93, 136);
-            Lunar tem = new Lunar();
-            tlblDateInfo.Text = tem.LunarYearSexagenary + "年【" +
-                tem.LunarYearAnimal + "】 " + tem.LunarMonthText +
-                "月" + tem.LunarDayText;
+            Lunar lunar = new Lunar();
+            tlblDateInfo.Text = lunar.LunarYearSexagenary + "年【" +
+                lunar.LunarYearAnimal + "】 " + lunar.LunarMonthText +
+                "月" + lunar.LunarDayText;
         }
 
         #endregion
@@ -280,13 +280,13 @@ namespace DesktopCalendar
             {
                 DateItem dateInfo = new DateItem();
                 dateInfo.Date = new DateTime(year, month, i);
-                Lunar tem = new Lunar(dateInfo.Date);
+                Lunar lunar = new Lunar(dateInfo.Date);
                 // A lunar festival wins over a solar one, and the lunar day text is used only when
                 // neither exists.
-                string fete = tem.LunarFete(tem.LunarMonth, tem.LunarDay);
+                string fete = lunar.LunarFete(lunar.LunarMonth, lunar.LunarDay);
                 if (fete == null)
                 {
-                    fete = tem.Fete(month, i);
+                    fete = lunar.Fete(month, i);
                 }
                 if (fete != null)
                 {
@@ -300,7 +300,7 @@ namespace DesktopCalendar
                 }
                 else
                 {
-                    dateInfo.Text = tem.LunarDayText;
+                    dateInfo.Text = lunar.LunarDayText;
                 }
                 string str = year + "-" + month + "-" + i;
                 // Only the newest record by CreateDate decides the icon. A favorite takes
@@ -360,11 +360,11 @@ namespace DesktopCalendar
             // but not 400), and 2024 is leap.
             if (year % 400 == 0 || (year % 4 == 0 && year % 100 != 0))
             {
-                day = LeapMonth[1];
+                day = MonthDays[1];
             }
             else
             {
-                day = LeapMonth[0];
+                day = MonthDays[0];
             }
             // month must be 1 to 12. Any other value throws IndexOutOfRangeException.
             return day[month - 1];
@@ -408,7 +408,6 @@ namespace DesktopCalendar
             Bitmap finishedImg;
             foreach (DataRow dr in dt.Rows)
             {
-                finishedImg = null;
                 if (dr["Finished"].ToString() == "True")
                 {
                     finishedImg = Resources.finished;
@@ -441,7 +440,7 @@ namespace DesktopCalendar
             // e.X and e.Y are relative to the clicked cell. Adding the form's Left and Top gives
             // only an approximate screen position for placing the note window.
             eNoteX = e.X + Left;
-            eNotey = e.Y + Top;
+            eNoteY = e.Y + Top;
         }
 
         private void dgvEvent_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -451,7 +450,7 @@ namespace DesktopCalendar
                 return;
             }
             string id = dgvEvent.Rows[e.RowIndex].Cells[0].Value.ToString();
-            new FrmNotepad(id, eNoteX, eNotey).Show();
+            new FrmNotepad(id, eNoteX, eNoteY).Show();
         }
 
         private void picAddNote_Click(object sender, EventArgs e)
@@ -466,7 +465,7 @@ namespace DesktopCalendar
                 return;
             }
             string id = dgvEvent.SelectedRows[0].Cells[0].Value.ToString();
-            new FrmNotepad(id, eNoteX, eNotey).Show();
+            new FrmNotepad(id, eNoteX, eNoteY).Show();
         }
 
         private void cmsFinish_Click(object sender, EventArgs e)
@@ -1433,7 +1432,7 @@ namespace DesktopCalendar
             this.toolStripMenuItem2,
             this.cmsModify,
             this.cmsDelete});
-            this.cmsEvent.Name = "cmsRemember";
+            this.cmsEvent.Name = "cmsEvent";
             this.cmsEvent.Size = new Size(111, 148);
             this.cmsEvent.Opening += new CancelEventHandler(this.cmsEvent_Opening);
             // 
